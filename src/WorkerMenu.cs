@@ -1,0 +1,4 @@
+public class WorkerMenu
+{
+	public const string SceneNameMenu = "Menu";
+}
