@@ -1,5 +1,4 @@
 // The puck's flow of the match: shows the start screen, then starts play.
-using UnityEngine;
 using Vuforia;
 public class FlowControl : Photon.MonoBehaviour
 {
