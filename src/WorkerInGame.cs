@@ -48,10 +48,8 @@ public class WorkerInGame : Photon.MonoBehaviour
 			waiting.SetActive(true);
 		}
 
-		GameObject target = GameObject.Find ("ImageTarget");
-
 		if (PhotonNetwork.isMasterClient) {
-			GameObject racket = PhotonNetwork.Instantiate (this.player1Prefab.name, new Vector3 (0,240,-2276f), Quaternion.identity, 0);
+			PhotonNetwork.Instantiate (this.player1Prefab.name, new Vector3 (0,240,-2276f), Quaternion.identity, 0);
 		} else {
 			// The client's paddle spawns at the opposite end of the table (z = 2276 against the
 			// master's -2276), so its touch axes are inverted to keep swipes matching screen
@@ -59,7 +57,7 @@ public class WorkerInGame : Photon.MonoBehaviour
 			touchPad.axisX.invertedAxis = true;
 			touchPad.axisY.invertedAxis = true;
 			
-			GameObject racket = PhotonNetwork.Instantiate (this.player2Prefab.name, new Vector3 (0,240,2276), Quaternion.identity, 0);
+			PhotonNetwork.Instantiate (this.player2Prefab.name, new Vector3 (0,240,2276), Quaternion.identity, 0);
 		}
 	}
 
@@ -68,8 +66,7 @@ public class WorkerInGame : Photon.MonoBehaviour
 		Button tst = startGamePanel.transform.FindChild("start").GetComponentInChildren<Button>();
 		tst.onClick.AddListener(delegate { 
 			// The puck is looked up at click time because on a client it may arrive after Start.
-			var a = GameObject.FindGameObjectWithTag("puck").GetComponent<FlowControl>(); 
-			a.startGame(); 
+			GameObject.FindGameObjectWithTag("puck").GetComponent<FlowControl>().startGame();
 		});
 
 		Button btn = GameObject.Find("back").GetComponent<Button>();
