@@ -63,8 +63,8 @@ public class WorkerInGame : Photon.MonoBehaviour
 
 	void Start() {
 
-		Button tst = startGamePanel.transform.FindChild("start").GetComponentInChildren<Button>();
-		tst.onClick.AddListener(delegate { 
+		Button startButton = startGamePanel.transform.FindChild("start").GetComponentInChildren<Button>();
+		startButton.onClick.AddListener(delegate { 
 			// The puck is looked up at click time because on a client it may arrive after Start.
 			GameObject.FindGameObjectWithTag("puck").GetComponent<FlowControl>().startGame();
 		});
